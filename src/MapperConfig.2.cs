@@ -26,9 +26,9 @@ namespace Domain
     /// the source, so the listed navigation collections and references must be loaded before
     /// mapping for counts and names to be filled.
     /// </summary>
-    public class MapperConfig : Profile
+    public partial class MapperConfig : Profile
     {
-        public MapperConfig()
+        private void CreateViewMaps()
         {
             // One es-CO culture is captured by every lambda below, so all "N2" amounts share two
             // decimals, "." grouping and "," decimals. For example, 1234567.5 becomes

@@ -3,7 +3,7 @@ using System.Linq.Expressions;
 
 namespace Domain
 {
-    public class MapperConfig : Profile
+    public partial class MapperConfig : Profile
     {
         public MapperConfig()
         {
@@ -270,10 +270,10 @@ namespace Domain
             .ReverseMap();
 
             CreateMap<PagoTrabajador, DTOs.PagoTrabajador.PagoTrabajadorDTOCreate>()
-                .ForMember(dest => dest.DetallePagoTrabajador, opt => opt.MapFrom(src => src.DetallePagoTrabajadores))
+                .ForMember(dest => dest.DetallePagoTrabajador, opt => opt.MapFrom(src => src.DetallePagoTrabajadors))
             .ReverseMap();
             CreateMap<PagoTrabajador, DTOs.PagoTrabajador.PagoTrabajadorIndividualDTOCreate>()
-                .ForMember(dest => dest.DetallePagoTrabajador, opt => opt.MapFrom(src => src.DetallePagoTrabajadores))
+                .ForMember(dest => dest.DetallePagoTrabajador, opt => opt.MapFrom(src => src.DetallePagoTrabajadors))
             .ReverseMap();
             CreateMap<PagoTrabajador, DTOs.PagoTrabajador.PagoTrabajadorDTOView>()
                 .ForMember(dest => dest.NombreSubempresa, opt => opt.MapFrom(src => src.SubEmpresa.RazonSocial))
@@ -284,7 +284,7 @@ namespace Domain
                 .ForMember(dest => dest.NombreSubempresa, opt => opt.MapFrom(src => src.SubEmpresa.RazonSocial))
                 .ForMember(dest => dest.NombreTipoPagoTrabajador, opt => opt.MapFrom(src => src.TipoPagoTrabajador.Nombre))
                 .ForMember(dest => dest.NombreEmpresaMaestra, opt => opt.MapFrom(src => src.EmpresaMaestra.RazonSocial))
-                .ForMember(dest => dest.DetallePagoTrabajador, opt => opt.MapFrom(src => src.DetallePagoTrabajadores))
+                .ForMember(dest => dest.DetallePagoTrabajador, opt => opt.MapFrom(src => src.DetallePagoTrabajadors))
             .ReverseMap();
             CreateMap<PagoTrabajador, DTOs.PagoTrabajador.PagoTrabajadorIndividualDTOView>()
                 .ForMember(dest => dest.NombreSubempresa, opt => opt.MapFrom(src => src.SubEmpresa.RazonSocial))
@@ -299,7 +299,7 @@ namespace Domain
                 .ForMember(dest => dest.NombreEmpresaMaestra, opt => opt.MapFrom(src => src.EmpresaMaestra.RazonSocial))
                 .ForMember(dest => dest.NumDocumento, opt => opt.MapFrom(src => src.Trabajador.NumDoc))
                 .ForMember(dest => dest.NombreTrabajador, opt => opt.MapFrom(src => $"{src.Trabajador.PrimerNombre} {src.Trabajador.SegundoNombre} {src.Trabajador.PrimerApellido} {src.Trabajador.SegundoApellido}"))
-                .ForMember(dest => dest.DetallePagoTrabajador, opt => opt.MapFrom(src => src.DetallePagoTrabajadores))
+                .ForMember(dest => dest.DetallePagoTrabajador, opt => opt.MapFrom(src => src.DetallePagoTrabajadors))
             .ReverseMap();
 
             CreateMap<DTOs.DetallePagoTrabajador.DetallePagoTrabajadorDTOCreate, DetallePagoTrabajador>().ReverseMap();
@@ -319,6 +319,7 @@ namespace Domain
             CreateMap<CobroFijo, DTOs.CobroFijo.CobroFijoDTOView>().ReverseMap();
             CreateMap<CobroFijo, DTOs.CobroFijo.CobroFijoDTOCreate>().ReverseMap();
 
+            CreateViewMaps();
         }
     }
 }

@@ -1,0 +1,7 @@
+namespace Domain.DTOs.Banco
+{
+    public class BancoDTOCreate
+    {
+        public string Nombre { get; set; }
+    }
+}

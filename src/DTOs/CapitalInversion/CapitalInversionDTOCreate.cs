@@ -1,0 +1,7 @@
+namespace Domain.DTOs.CapitalInversion
+{
+    public class CapitalInversionDTOCreate
+    {
+        public decimal Saldo { get; set; }
+    }
+}

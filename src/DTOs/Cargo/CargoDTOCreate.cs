@@ -1,0 +1,7 @@
+namespace Domain.DTOs.Cargo
+{
+    public class CargoDTOCreate
+    {
+        public string Nombre { get; set; }
+    }
+}

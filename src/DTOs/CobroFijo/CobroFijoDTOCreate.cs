@@ -1,0 +1,7 @@
+namespace Domain.DTOs.CobroFijo
+{
+    public class CobroFijoDTOCreate
+    {
+        public string Nombre { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace Domain.DTOs.Credito
+{
+    public class CreditoDTOEdit
+    {
+        public Guid Id { get; set; }
+        public Guid IdSolicitud { get; set; }
+        public string Descripcion { get; set; }
+        public decimal PorcTasaInteres { get; set; }
+        public decimal? MontoCredito { get; set; }
+        public decimal ValorSolicitadoRecalculado { get; set; }
+        public decimal TotalAdeudar { get; set; }
+        public decimal AbonoCapitalCuotasPagadas { get; set; }
+        public decimal AbonosCuotasPorPagar { get; set; }
+        public decimal MontoPagoCredito { get; set; }
+        public int NumeroCuotas { get; set; }
+        public int NumeroCuotasPagadas { get; set; }
+        public DateTime FechaActivacion { get; set; }
+        public DateTime? FechaFinalizacion { get; set; }
+        public bool IsFinalizado { get; set; }
+        public bool IsCanelado { get; set; }
+    }
+}

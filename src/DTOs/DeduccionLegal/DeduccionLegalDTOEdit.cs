@@ -1,0 +1,11 @@
+using System;
+
+namespace Domain.DTOs.DeduccionLegal
+{
+    public class DeduccionLegalDTOEdit
+    {
+        public Guid Id { get; set; }
+        public decimal PorcentajePension { get; set; }
+        public decimal PorcentajeSalud { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Domain.DTOs.Departamento
+{
+    public class DepartamentoDTOCreate
+    {
+        public string Nombre { get; set; }
+    }
+}

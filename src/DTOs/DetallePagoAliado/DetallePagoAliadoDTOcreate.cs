@@ -1,0 +1,9 @@
+using System;
+
+namespace Domain.DTOs.DetallePagoAliado
+{
+    public class DetallePagoAliadoDTOcreate
+    {
+        public Guid IdDetalleConsumos { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Domain.DTOs.Documento
+{
+    public class DocumentoDTOCreate
+    {
+        public string Nombre { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Domain.DTOs.Genero
+{
+    public class GeneroDTOCreate
+    {
+        public string GeneroNombre { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Domain.DTOs.Genero
+{
+    public class GeneroDTOEdit
+    {
+        public Guid Id { get; set; }
+        public string GeneroNombre { get; set; }
+    }
+}

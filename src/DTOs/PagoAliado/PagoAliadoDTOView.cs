@@ -1,0 +1,18 @@
+using System;
+
+namespace Domain.DTOs.PagoAliado
+{
+    public class PagoAliadoDTOView
+    {
+        public Guid Id { get; set; }
+        public decimal ValorRecaudado { get; set; }
+        public DateTime Fecha { get; set; }
+        public string NombreSubempresa { get; set; }
+        public string NombreEmpresaMaestra { get; set; }
+        public Guid PagoId { get; set; }
+        public string Aliado { get; set; }
+        public string NumeroIdentificacionAliado { get; set; }
+        public string ValorRecaudadoFormatoCOP { get; set; }
+        public string FechaFormato { get; set; }
+    }
+}

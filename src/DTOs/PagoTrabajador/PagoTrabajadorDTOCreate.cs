@@ -1,0 +1,11 @@
+using Domain.DTOs.DetallePagoTrabajador;
+using System.Collections.Generic;
+
+namespace Domain.DTOs.PagoTrabajador
+{
+    public class PagoTrabajadorDTOCreate
+    {
+        public List<DetallePagoTrabajadorDTOCreate> DetallePagoTrabajador { get; set; }
+        public List<DetallePagoTrabajadorDTOCreate> DetallePagoTrabajadorDTOView { get; set; }
+    }
+}

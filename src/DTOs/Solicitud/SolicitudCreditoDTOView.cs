@@ -1,0 +1,16 @@
+using System;
+
+namespace Domain.DTOs.Solicitud
+{
+    public class SolicitudCreditoDTOView
+    {
+        public Guid Id { get; set; }
+        public decimal Cupo { get; set; }
+        public DateTime FechaCreacion { get; set; }
+        public DateTime DateCreate { get; set; }
+        public bool IsAprobada { get; set; }
+        public bool IsReprobada { get; set; }
+        public string NombreTipoSolicitud { get; set; }
+        public string Solicitante { get; set; }
+    }
+}

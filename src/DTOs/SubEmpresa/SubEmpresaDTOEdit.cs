@@ -1,0 +1,13 @@
+using System;
+
+namespace Domain.DTOs.SubEmpresa
+{
+    public class SubEmpresaDTOEdit
+    {
+        public Guid Id { get; set; }
+        public string RazonSocial { get; set; }
+        public string NombreRazonSocial { get; set; }
+        public string Nit { get; set; }
+        public decimal PorcCobro { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Domain.DTOs.TipoCuenta
+{
+    public class TipoCuentaDTOCreate
+    {
+        public string Nombre { get; set; }
+    }
+}

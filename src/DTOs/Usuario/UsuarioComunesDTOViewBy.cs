@@ -1,0 +1,18 @@
+using System;
+
+namespace Domain.DTOs.Usuario
+{
+    public class UsuarioComunesDTOViewBy
+    {
+        public Guid Id { get; set; }
+        public string Nombre { get; set; }
+        public string Apellido { get; set; }
+        public string PrimerNombre { get; set; }
+        public string SegundoNombre { get; set; }
+        public string PrimerApellido { get; set; }
+        public string SegundoApellido { get; set; }
+        public string NumeroDocumento { get; set; }
+        public Guid IdDepartamento { get; set; }
+        public Guid? EmpresaId { get; set; }
+    }
+}
