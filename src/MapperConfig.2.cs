@@ -125,13 +125,12 @@ namespace Domain
             CreateMap<TasaInteres, TasaInteresDTOView>()
                 .ForMember(dest => dest.TipoInteres, opt => opt.MapFrom(src => src.IdTipoInteresNavigation.Nombre));
 
-            // CupoDisponible here subtracts every credit, finalized and cancelled included. It can
-            // therefore differ from the CupoDisponible in TrabajadorDTOView. Take a credit of
-            // 1,000,000 with TotalAdeudar 1,200,000 and 300,000 paid: Saldo is 900,000,
+            // CupoDisponible here subtracts only the open credits, as in TrabajadorDTOView. Take a
+            // credit of 1,000,000 with TotalAdeudar 1,200,000 and 300,000 paid: Saldo is 900,000,
             // SaldoCapital is 700,000 and Abonado is 300,000.
             CreateMap<Domain.Trabajador, Domain.DTOs.Trabajador.TrabajadorDTOViewCredito>()
                 .ForMember(dest => dest.Cedula, opt => opt.MapFrom(src => src.NumeroDocumento))
-                .ForMember(dest => dest.CupoDisponible, opt => opt.MapFrom(src => src.CupoTotal - src.Creditos.Sum(x => x.ValorSolicitadoRecalculado)))
+                .ForMember(dest => dest.CupoDisponible, opt => opt.MapFrom(src => src.CupoTotal - src.Creditos.Where(x => !x.IsFinalizado && !x.IsCanelado).Sum(x => x.ValorSolicitadoRecalculado)))
                 .ForMember(dest => dest.Creditos, opt => opt.MapFrom(src => src.Creditos.Select(x => new
                 {
                     x.Id,
@@ -197,22 +196,14 @@ namespace Domain
 
             // Nombre is replaced by "Nombre Apellido" in the view.
             CreateMap<Usuario, UsuarioLoginDTOView>()
-                .ForMember(dest => dest.Nombre, opt => opt.MapFrom(src => $"{src.Nombre} {src.Apellido}"));
-
-            CreateMap<Usuario, UsuarioLoginDTOView>()
+                .ForMember(dest => dest.Nombre, opt => opt.MapFrom(src => $"{src.Nombre} {src.Apellido}"))
                 .ForMember(dest => dest.Rol, opt => opt.MapFrom(src => src.IdRolNavigation.Nombre));
 
             CreateMap<Usuario, UsuarioDTOView>()
-                .ForMember(dest => dest.Nombre, opt => opt.MapFrom(src => $"{src.Nombre} {src.Apellido}"));
-
-            // EmpresaNombre comes from the linked Usuario1 and is null when there is none.
-            CreateMap<Usuario, UsuarioDTOView>()
-                .ForMember(dest => dest.EmpresaNombre, opt => opt.MapFrom(src => src.Usuario1 != null ? src.Usuario1.Nombre : null));
-
-            CreateMap<Usuario, UsuarioDTOView>()
-                .ForMember(dest => dest.Rol, opt => opt.MapFrom(src => src.IdRolNavigation.Nombre));
-
-            CreateMap<Usuario, UsuarioDTOView>()
+                .ForMember(dest => dest.Nombre, opt => opt.MapFrom(src => $"{src.Nombre} {src.Apellido}"))
+                // EmpresaNombre comes from the linked Usuario1 and is null when there is none.
+                .ForMember(dest => dest.EmpresaNombre, opt => opt.MapFrom(src => src.Usuario1 != null ? src.Usuario1.Nombre : null))
+                .ForMember(dest => dest.Rol, opt => opt.MapFrom(src => src.IdRolNavigation.Nombre))
                 .ForMember(dest => dest.Genero, opt => opt.MapFrom(src => src.IdGeneroNavigation.GeneroNombre));
 
             // The (Guid?) cast gives both branches of the conditional a common nullable type, so a
@@ -240,8 +231,6 @@ namespace Domain
                 .ForMember(dest => dest.ValorActualCOP, opt => opt.MapFrom(src => (src.ValorSolicitadoRecalculado - src.AbonoCapitalCuotasPagadas).ToString("N2", culture)))
                 .ForMember(dest => dest.AbonoCuotaCOP, opt => opt.MapFrom(src => src.AbonoCapitalCuotasPagadas.ToString("N2", culture))); ;
 
-            // Unlike CreditoDTOView, AbonoCuotaCOP here formats AbonosCuotasPorPagar, not
-            // AbonoCapitalCuotasPagadas. The numeric Abonado still holds the paid capital.
             // MontoPago is delivered only as an es-CO string.
             CreateMap<Credito, CreditoDTOViewBy>()
                 .ForMember(dest => dest.ValorActual, opt => opt.MapFrom(src => src.ValorSolicitadoRecalculado - src.AbonoCapitalCuotasPagadas))
@@ -255,7 +244,7 @@ namespace Domain
                 .ForMember(dest => dest.ValorSolicitadoFormatoCOP, opt => opt.MapFrom(src => src.ValorSolicitadoRecalculado.ToString("N2", culture)))
                 .ForMember(dest => dest.FechaFormato, opt => opt.MapFrom(src => src.FechaActivacion.ToString("dd/MM/yyyy")))
                 .ForMember(dest => dest.ValorActualCOP, opt => opt.MapFrom(src => (src.ValorSolicitadoRecalculado - src.AbonoCapitalCuotasPagadas).ToString("N2", culture)))
-                .ForMember(dest => dest.AbonoCuotaCOP, opt => opt.MapFrom(src => src.AbonosCuotasPorPagar.ToString("N2", culture)))
+                .ForMember(dest => dest.AbonoCuotaCOP, opt => opt.MapFrom(src => src.AbonoCapitalCuotasPagadas.ToString("N2", culture)))
                 .ForMember(dest => dest.AbonosCuotasPorPagar, opt => opt.MapFrom(src => src.AbonosCuotasPorPagar))
                 .ForMember(dest => dest.MontoPago, opt => opt.MapFrom(src => src.MontoPagoCredito.ToString("N2", culture)))
                 .ForMember(dest => dest.DetalleConsumos, opt => opt.MapFrom(src => src.DetalleConsumos));
@@ -347,9 +336,7 @@ namespace Domain
                 .ForMember(dest => dest.CapitalCobradoCOP, opt => opt.MapFrom(src => src.ValorCapitalCobrado.ToString("N2", culture)));
 
             CreateMap<Domain.CuentaBancaria, Domain.DTOs.CuentaBancaria.CuentaBancariaDTOView>()
-                .ForMember(dest => dest.TipoCuentaBancariaName, opt => opt.MapFrom(src => src.IdTipoCuentaBancariaNavigation.Nombre));
-
-            CreateMap<Domain.CuentaBancaria, Domain.DTOs.CuentaBancaria.CuentaBancariaDTOView>()
+                .ForMember(dest => dest.TipoCuentaBancariaName, opt => opt.MapFrom(src => src.IdTipoCuentaBancariaNavigation.Nombre))
                 .ForMember(dest => dest.BancoName, opt => opt.MapFrom(src => src.IdBancoNavigation.Nombre));
 
             // Each detail is reduced to an anonymous object carrying only IdDetalleConsumos.
@@ -427,12 +414,11 @@ namespace Domain
                 .ForMember(dest => dest.VlrTotal, opt => opt.MapFrom(src => src.IdCobroTrabajadorNavigation.ValorInteresCobrado + src.IdCobroTrabajadorNavigation.ValorCapitalCobrado));
 
             // NumeroFactura is "CT " followed by the first 8 hex characters of the cobro Id.
-            // Trabajador receives the cobro number as text, not a worker name.
             CreateMap<DetallePagoTrabajador, DetallePagoTrabajadorDTOView>()
                 .ForMember(dest => dest.NumeroFactura, opt => opt.MapFrom(src => $"CT {src.IdCobroTrabajadorNavigation.Id.ToString().Split('-')[0]}"))
                 .ForMember(dest => dest.CapitalPagado, opt => opt.MapFrom(src => src.IdCobroTrabajadorNavigation.ValorCapitalCobrado))
                 .ForMember(dest => dest.InteresPagado, opt => opt.MapFrom(src => src.IdCobroTrabajadorNavigation.ValorInteresCobrado))
-                .ForMember(dest => dest.Trabajador, opt => opt.MapFrom(src => $"{src.IdCobroTrabajadorNavigation.NumberCobro}"))
+                .ForMember(dest => dest.Trabajador, opt => opt.MapFrom(src => $"{src.IdCobroTrabajadorNavigation.IdTrabajadorNavigation.Nombre} {src.IdCobroTrabajadorNavigation.IdTrabajadorNavigation.Apellido}"))
                 .ForMember(dest => dest.InteresPorPagar, opt => opt.MapFrom(src => src.IdCobroTrabajadorNavigation.InteresPorPagar))
                 .ForMember(dest => dest.InteresPagadoCOP, opt => opt.MapFrom(src => src.IdCobroTrabajadorNavigation.ValorInteresCobrado.ToString("N2", culture)))
                 .ForMember(dest => dest.CapitalPagadoCOP, opt => opt.MapFrom(src => src.IdCobroTrabajadorNavigation.ValorCapitalCobrado.ToString("N2", culture)))
