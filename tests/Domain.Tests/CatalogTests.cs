@@ -8,13 +8,12 @@ using Domain.DTOs.TasaInteres;
 using Domain.DTOs.TipoDocumento;
 using System;
 using Xunit;
+using static Domain.Tests.Mapping;
 
 namespace Domain.Tests
 {
     public class CatalogTests
     {
-        private static readonly Guid IdA = new Guid("1a2b3c4d-0000-0000-0000-00000000000a");
-
         [Fact]
         public void ProfileLoadsAndMapsBancoCreate()
         {

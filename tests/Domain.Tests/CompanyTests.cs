@@ -5,13 +5,12 @@ using System;
 using System.Collections.Generic;
 using System.Text.Json;
 using Xunit;
+using static Domain.Tests.Mapping;
 
 namespace Domain.Tests
 {
     public class CompanyTests
     {
-        private static readonly Guid IdA = new Guid("1a2b3c4d-0000-0000-0000-00000000000a");
-
         [Fact]
         public void EmpresaMaestra()
         {

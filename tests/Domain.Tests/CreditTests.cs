@@ -4,13 +4,12 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using Xunit;
+using static Domain.Tests.Mapping;
 
 namespace Domain.Tests
 {
     public class CreditTests
     {
-        private static readonly Guid IdA = new Guid("1a2b3c4d-0000-0000-0000-00000000000a");
-
         private static Credito Credito() => new Credito
         {
             ValorSolicitadoRecalculado = 1500000m,

@@ -1,5 +1,6 @@
 using AutoMapper;
 using AutoMapper.Configuration;
+using System;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -14,5 +15,9 @@ namespace Domain.Tests
             ((List<MethodInfo>)((IProfileConfiguration)cfg).SourceExtensionMethods).RemoveAll(m => !m.IsPublic);
             cfg.AddProfile<MapperConfig>();
         }).CreateMapper();
+
+        // Fixed ids shared by the tests, so that shortened ids and JSON can be asserted exactly.
+        public static readonly Guid IdA = new Guid("1a2b3c4d-0000-0000-0000-00000000000a");
+        public static readonly Guid IdB = new Guid("5e6f7a8b-0000-0000-0000-00000000000b");
     }
 }

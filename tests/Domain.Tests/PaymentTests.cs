@@ -8,14 +8,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json;
 using Xunit;
+using static Domain.Tests.Mapping;
 
 namespace Domain.Tests
 {
     public class PaymentTests
     {
-        private static readonly Guid IdA = new Guid("1a2b3c4d-0000-0000-0000-00000000000a");
-        private static readonly Guid IdB = new Guid("5e6f7a8b-0000-0000-0000-00000000000b");
-
         private static CobroTrabajador Cobro() => new CobroTrabajador
         {
             Id = IdB,

@@ -4,14 +4,12 @@ using System;
 using System.Collections.Generic;
 using System.Text.Json;
 using Xunit;
+using static Domain.Tests.Mapping;
 
 namespace Domain.Tests
 {
     public class WorkerTests
     {
-        private static readonly Guid IdA = new Guid("1a2b3c4d-0000-0000-0000-00000000000a");
-        private static readonly Guid IdB = new Guid("5e6f7a8b-0000-0000-0000-00000000000b");
-
         private static List<Credito> Creditos() => new List<Credito>
         {
             new Credito { ValorSolicitadoRecalculado = 2000000m },
