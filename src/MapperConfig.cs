@@ -1,4 +1,6 @@
 using AutoMapper;
+using AutoMapper.Configuration;
+using System.Linq;
 using System.Linq.Expressions;
 
 namespace Domain
@@ -320,6 +322,14 @@ namespace Domain
             CreateMap<CobroFijo, DTOs.CobroFijo.CobroFijoDTOCreate>().ReverseMap();
 
             CreateViewMaps();
+        }
+
+        // Both parts map many of the same pairs, each filling other members: every CreateMap of a
+        // pair hands back the one expression made for it, so that their maps add up.
+        private new IMappingExpression<TSource, TDestination> CreateMap<TSource, TDestination>()
+        {
+            return ((IProfileConfiguration)this).TypeMapConfigs.OfType<IMappingExpression<TSource, TDestination>>().FirstOrDefault()
+                ?? base.CreateMap<TSource, TDestination>();
         }
     }
 }

@@ -66,11 +66,12 @@ namespace Domain.Tests
             var cuenta = Mapping.Mapper.Map<CuentaBancaria>(new CuentaBancariaDTOCreate { IdBanco = IdA, NumeroCuenta = "0012" });
             cuenta.IdBancoNavigation = new Banco { Nombre = "Davivienda" };
             cuenta.IdTipoCuentaBancariaNavigation = new TipoCuenta { Nombre = "Ahorros" };
+            cuenta.Banco = cuenta.IdBancoNavigation;
 
             var view = Mapping.Mapper.Map<CuentaBancariaDTOView>(cuenta);
 
             Assert.Equal((IdA, "0012"), (cuenta.IdBanco, cuenta.NumeroCuenta));
-            Assert.Equal(("Davivienda", "Ahorros"), (view.BancoName, view.TipoCuentaBancariaName));
+            Assert.Equal(("Davivienda", "Ahorros", "Davivienda"), (view.BancoName, view.TipoCuentaBancariaName, view.NombreBanco));
         }
 
         [Fact]

@@ -54,6 +54,7 @@ namespace Domain.Tests
             var subEmpresa = new SubEmpresa
             {
                 NombreRazonSocial = "Acme SAS",
+                TipoEmpresas = new TipoEmpresa { Nombre = "Aliado" },
                 IdEmpresaMaestraNavigation = new EmpresaMaestra { Id = IdA, Nombre = "Grupo", Nit = "900" },
                 Solicituds = new List<Solicitud>
                 {
@@ -68,6 +69,7 @@ namespace Domain.Tests
 
             Assert.Equal(("L2", "Acme SAS (L2)"), (select.LineaSolicitud, select.SubEmpresaNombre));
             Assert.Equal("{\"Id\":\"1a2b3c4d-0000-0000-0000-00000000000a\",\"Nombre\":\"Grupo\",\"Nit\":\"900\"}", JsonSerializer.Serialize(view.EmpresaMaestraNav));
+            Assert.Equal(("Aliado", "L2"), (view.NombreTipoEmpresa, view.LineaSolicitud));
         }
 
         [Fact]
@@ -85,11 +87,13 @@ namespace Domain.Tests
         {
             var solicitud = Mapping.Mapper.Map<Solicitud>(new SolicitudDTOCreate { Cupo = 3000000m, IsAprobada = true });
             solicitud.Usuario = new Usuario { Nombre = "Ana", Apellido = "Rojas" };
+            solicitud.UsuarioCreador = new Usuario { NumeroDocumento = "1010" };
+            solicitud.TipoSolicitud = new TipoSolicitud { Nombre = "Credito" };
 
             var view = Mapping.Mapper.Map<SolicitudDTOView>(solicitud);
 
             Assert.Equal((3000000m, true), (solicitud.Cupo, solicitud.IsAprobada));
-            Assert.Equal("Ana Rojas", view.Solicitante);
+            Assert.Equal(("Ana Rojas", "Credito", "1010"), (view.Solicitante, view.NombreTipoSolicitud, view.UsuarioCreador));
         }
     }
 }

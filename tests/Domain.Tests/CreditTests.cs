@@ -20,6 +20,8 @@ namespace Domain.Tests
             NumeroCuotasPagadas = 2,
             FechaActivacion = new DateTime(2026, 3, 15),
             Solicitud = new Solicitud { Usuario = new Usuario { Nombre = "Ana", Apellido = "Rojas" }, Usuario1 = new Usuario { Nombre = "Luis", Apellido = "Mejia" } },
+            TasaInteres = new TasaInteres { PorcentajeMensual = 2m },
+            EstadoCredito = new EstadoCredito { Nombre = "Activo" },
             DesembolsoCredito = new DetalleConsumo(),
             DetalleConsumos = new List<DetalleConsumo> { new DetalleConsumo { NumeroFactura = "F-1", ValorDB = 300000m } }
         };
@@ -31,7 +33,7 @@ namespace Domain.Tests
 
             var view = Mapping.Mapper.Map<CreditoDTOView>(Credito());
 
-            Assert.Equal((1250000m, 250000m), (view.ValorActual, view.Abonado));
+            Assert.Equal((1250000m, 250000m, "Activo", 2m), (view.ValorActual, view.Abonado, view.NombreEstadoCredito, view.PorcentajeMensual));
             Assert.Equal(("Ana Rojas", "Luis Mejia", "(2 de 12)", true), (view.Solicitante, view.Aprobador, view.Pagada, view.IsDesembolsado));
             Assert.Equal(("1.500.000,00", "1.250.000,00", "250.000,00"), (view.ValorSolicitadoFormatoCOP, view.ValorActualCOP, view.AbonoCuotaCOP));
             Assert.Equal("15/03/2026", view.FechaFormato);

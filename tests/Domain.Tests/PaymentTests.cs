@@ -21,7 +21,8 @@ namespace Domain.Tests
             ValorInteresCobrado = 120000m,
             ValorCapitalCobrado = 380000m,
             IdTrabajadorNavigation = new Trabajador { Nombre = "Juan", Apellido = "Perez", NumeroDocumento = "1037" },
-            IdCreditoNavigation = new Credito { IdSolicitud = IdA }
+            IdCreditoNavigation = new Credito { IdSolicitud = IdA },
+            SubEmpresa = new SubEmpresa { RazonSocial = "Acme SAS" }
         };
 
         private static DetalleConsumo Consumo() => new DetalleConsumo
@@ -45,7 +46,7 @@ namespace Domain.Tests
             var table = Mapping.Mapper.Map<CobroTrabajadorTableDTOView>(cobro);
             var card = Mapping.Mapper.Map<CobroTrabajadorCardDTOView>(cobro);
 
-            Assert.Equal((500000m, "500.000,00", "Juan Perez"), (pago.ValorCuota, pago.ValorCuotaCOP, pago.NombreTrabajador));
+            Assert.Equal((500000m, "500.000,00", "Juan Perez", "Acme SAS"), (pago.ValorCuota, pago.ValorCuotaCOP, pago.NombreTrabajador, pago.NombreSubEmpresa));
             Assert.Equal("[{\"NumeroCuota\":3,\"Valor\":250000,\"ValorIntereses\":60000}]", JsonSerializer.Serialize(individual.Cuotas));
             Assert.Equal("1a2b3c4d", table.SolitudId);
             Assert.Equal(("120.000,00", "380.000,00"), (card.InteresCobradoCOP, card.CapitalCobradoCOP));
@@ -61,6 +62,7 @@ namespace Domain.Tests
 
             Assert.Equal(new[] { IdA, IdB }, pago.DetallePagoAliados.Select(x => x.IdDetalleConsumos));
             Assert.Equal(new[] { IdA, IdB }, back.DetallePagoAliadoDTOcreate.Select(x => x.IdDetalleConsumos));
+            Assert.Equal(new[] { IdA, IdB }, back.DetallePagoAliado.Select(x => x.IdDetalleConsumos));
 
             pago.Id = IdB;
             pago.ValorRecaudado = 160000m;
@@ -84,6 +86,7 @@ namespace Domain.Tests
 
             Assert.Equal(new[] { IdA, IdB }, pago.DetallePagoTrabajadors.Select(x => x.IdCobroTrabajador));
             Assert.Equal(new[] { IdA, IdB }, back.DetallePagoTrabajadorDTOView.Select(x => x.IdCobroTrabajador));
+            Assert.Equal(new[] { IdA, IdB }, back.DetallePagoTrabajador.Select(x => x.IdCobroTrabajador));
 
             pago.Id = IdB;
             pago.IdSubEmpresaNavigation = new SubEmpresa { NombreRazonSocial = "Acme", IdEmpresaMaestraNavigation = new EmpresaMaestra { Nit = "900" } };

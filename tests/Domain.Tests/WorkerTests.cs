@@ -25,6 +25,8 @@ namespace Domain.Tests
             {
                 CupoTotal = 5000000m,
                 Creditos = Creditos(),
+                Banco = new Banco { Nombre = "Davivienda" },
+                DeduccionLegal = new DeduccionLegal { PorcentajePension = 4m },
                 IdSubEmpresaNavigation = new SubEmpresa { Id = IdA, NombreRazonSocial = "Acme", Nit = "800", IdEmpresaMaestraNavigation = new EmpresaMaestra { Nombre = "Grupo" } },
                 IdMunicipioLaboraNavigation = municipio,
                 IdMunicipioNavigation = municipio,
@@ -34,7 +36,7 @@ namespace Domain.Tests
 
             var view = Mapping.Mapper.Map<TrabajadorDTOView>(trabajador);
 
-            Assert.Equal((3000000m, 2000000m), (view.CupoDisponible, view.CupoUtilizado));
+            Assert.Equal((3000000m, 2000000m, "Davivienda", 4m), (view.CupoDisponible, view.CupoUtilizado, view.NombreBanco, view.PorcentajePension));
             Assert.Equal("{\"Id\":\"1a2b3c4d-0000-0000-0000-00000000000a\",\"NombreRazonSocial\":\"Acme\",\"Nit\":\"800\",\"EmpresaMaestraName\":\"Grupo\"}", JsonSerializer.Serialize(view.SubEmpresaNav));
             var municipioJson = "{\"Id\":\"1a2b3c4d-0000-0000-0000-00000000000a\",\"Nombre\":\"Envigado\"}";
             Assert.Equal(new[] { municipioJson, municipioJson, municipioJson },
@@ -103,6 +105,7 @@ namespace Domain.Tests
                 Nombre = "Ana",
                 Apellido = "Rojas",
                 IdRolNavigation = new Rol { Nombre = "Admin" },
+                Rol = new Rol { Nombre = "Admin" },
                 IdGeneroNavigation = new Genero { GeneroNombre = "Femenino" },
                 Usuario1 = new Usuario { Id = IdA, Nombre = "Grupo" }
             };
@@ -111,8 +114,8 @@ namespace Domain.Tests
             var view = Mapping.Mapper.Map<UsuarioDTOView>(usuario);
             var comunes = Mapping.Mapper.Map<UsuarioComunesDTOViewBy>(usuario);
 
-            Assert.Equal(("Ana Rojas", "Admin"), (login.Nombre, login.Rol));
-            Assert.Equal(("Ana Rojas", "Grupo", "Admin", "Femenino"), (view.Nombre, view.EmpresaNombre, view.Rol, view.Genero));
+            Assert.Equal(("Ana Rojas", "Admin", "Admin"), (login.Nombre, login.Rol, login.NombreRol));
+            Assert.Equal(("Ana Rojas", "Grupo", "Admin", "Femenino", "Admin"), (view.Nombre, view.EmpresaNombre, view.Rol, view.Genero, view.NombreRol));
             Assert.Equal(IdA, comunes.EmpresaId);
         }
 
