@@ -196,14 +196,22 @@ namespace Domain
 
             // Nombre is replaced by "Nombre Apellido" in the view.
             CreateMap<Usuario, UsuarioLoginDTOView>()
-                .ForMember(dest => dest.Nombre, opt => opt.MapFrom(src => $"{src.Nombre} {src.Apellido}"))
+                .ForMember(dest => dest.Nombre, opt => opt.MapFrom(src => $"{src.Nombre} {src.Apellido}"));
+
+            CreateMap<Usuario, UsuarioLoginDTOView>()
                 .ForMember(dest => dest.Rol, opt => opt.MapFrom(src => src.IdRolNavigation.Nombre));
 
             CreateMap<Usuario, UsuarioDTOView>()
-                .ForMember(dest => dest.Nombre, opt => opt.MapFrom(src => $"{src.Nombre} {src.Apellido}"))
-                // EmpresaNombre comes from the linked Usuario1 and is null when there is none.
-                .ForMember(dest => dest.EmpresaNombre, opt => opt.MapFrom(src => src.Usuario1 != null ? src.Usuario1.Nombre : null))
-                .ForMember(dest => dest.Rol, opt => opt.MapFrom(src => src.IdRolNavigation.Nombre))
+                .ForMember(dest => dest.Nombre, opt => opt.MapFrom(src => $"{src.Nombre} {src.Apellido}"));
+
+            // EmpresaNombre comes from the linked Usuario1 and is null when there is none.
+            CreateMap<Usuario, UsuarioDTOView>()
+                .ForMember(dest => dest.EmpresaNombre, opt => opt.MapFrom(src => src.Usuario1 != null ? src.Usuario1.Nombre : null));
+
+            CreateMap<Usuario, UsuarioDTOView>()
+                .ForMember(dest => dest.Rol, opt => opt.MapFrom(src => src.IdRolNavigation.Nombre));
+
+            CreateMap<Usuario, UsuarioDTOView>()
                 .ForMember(dest => dest.Genero, opt => opt.MapFrom(src => src.IdGeneroNavigation.GeneroNombre));
 
             // The (Guid?) cast gives both branches of the conditional a common nullable type, so a
@@ -336,7 +344,9 @@ namespace Domain
                 .ForMember(dest => dest.CapitalCobradoCOP, opt => opt.MapFrom(src => src.ValorCapitalCobrado.ToString("N2", culture)));
 
             CreateMap<Domain.CuentaBancaria, Domain.DTOs.CuentaBancaria.CuentaBancariaDTOView>()
-                .ForMember(dest => dest.TipoCuentaBancariaName, opt => opt.MapFrom(src => src.IdTipoCuentaBancariaNavigation.Nombre))
+                .ForMember(dest => dest.TipoCuentaBancariaName, opt => opt.MapFrom(src => src.IdTipoCuentaBancariaNavigation.Nombre));
+
+            CreateMap<Domain.CuentaBancaria, Domain.DTOs.CuentaBancaria.CuentaBancariaDTOView>()
                 .ForMember(dest => dest.BancoName, opt => opt.MapFrom(src => src.IdBancoNavigation.Nombre));
 
             // Each detail is reduced to an anonymous object carrying only IdDetalleConsumos.
