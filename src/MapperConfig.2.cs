@@ -222,9 +222,8 @@ namespace Domain
             CreateMap<Usuario, UsuarioEmpresaDTOViewBy>()
                 .ForMember(dest => dest.EmpresaId, opt => opt.MapFrom(src => src.Usuario1 != null ? src.Usuario1.Id : (Guid?)null));
 
-            // FechaFormato's "/" in "dd/MM/yyyy" is the current thread culture's date separator,
-            // not a literal, because no culture is passed. Under a culture whose separator is "-"
-            // or "." the output changes.
+            // FechaFormato's "/" in "dd/MM/yyyy" is the es-CO date separator, a slash whatever
+            // the current thread culture, because the shared culture is passed.
             CreateMap<Credito, CreditoDTOView>()
                 .ForMember(dest => dest.ValorActual, opt => opt.MapFrom(src => src.ValorSolicitadoRecalculado - src.AbonoCapitalCuotasPagadas))
                 .ForMember(dest => dest.Abonado, opt => opt.MapFrom(src => src.AbonoCapitalCuotasPagadas))
@@ -235,7 +234,7 @@ namespace Domain
                 .ForMember(dest => dest.IsDesembolsado, opt => opt.MapFrom(
                 src => src.DesembolsoCredito == null ? false : true))
                 .ForMember(dest => dest.ValorSolicitadoFormatoCOP, opt => opt.MapFrom(src => src.ValorSolicitadoRecalculado.ToString("N2", culture)))
-                .ForMember(dest => dest.FechaFormato, opt => opt.MapFrom(src => src.FechaActivacion.ToString("dd/MM/yyyy")))
+                .ForMember(dest => dest.FechaFormato, opt => opt.MapFrom(src => src.FechaActivacion.ToString("dd/MM/yyyy", culture)))
                 .ForMember(dest => dest.ValorActualCOP, opt => opt.MapFrom(src => (src.ValorSolicitadoRecalculado - src.AbonoCapitalCuotasPagadas).ToString("N2", culture)))
                 .ForMember(dest => dest.AbonoCuotaCOP, opt => opt.MapFrom(src => src.AbonoCapitalCuotasPagadas.ToString("N2", culture))); ;
 
@@ -250,7 +249,7 @@ namespace Domain
                 .ForMember(dest => dest.IsDesembolsado, opt => opt.MapFrom(
                 src => src.DesembolsoCredito == null ? false : true))
                 .ForMember(dest => dest.ValorSolicitadoFormatoCOP, opt => opt.MapFrom(src => src.ValorSolicitadoRecalculado.ToString("N2", culture)))
-                .ForMember(dest => dest.FechaFormato, opt => opt.MapFrom(src => src.FechaActivacion.ToString("dd/MM/yyyy")))
+                .ForMember(dest => dest.FechaFormato, opt => opt.MapFrom(src => src.FechaActivacion.ToString("dd/MM/yyyy", culture)))
                 .ForMember(dest => dest.ValorActualCOP, opt => opt.MapFrom(src => (src.ValorSolicitadoRecalculado - src.AbonoCapitalCuotasPagadas).ToString("N2", culture)))
                 .ForMember(dest => dest.AbonoCuotaCOP, opt => opt.MapFrom(src => src.AbonoCapitalCuotasPagadas.ToString("N2", culture)))
                 .ForMember(dest => dest.AbonosCuotasPorPagar, opt => opt.MapFrom(src => src.AbonosCuotasPorPagar))
@@ -361,7 +360,7 @@ namespace Domain
                 .ForMember(dest => dest.Aliado, opt => opt.MapFrom(src => src.IdAliadoNavigation.RazonSocial))
                 .ForMember(dest => dest.NumeroIdentificacionAliado, opt => opt.MapFrom(src => src.IdAliadoNavigation.Nit))
                 .ForMember(dest => dest.ValorRecaudadoFormatoCOP, opt => opt.MapFrom(src => src.ValorRecaudado.ToString("N2", new CultureInfo("es-CO"))))
-                .ForMember(dest => dest.FechaFormato, opt => opt.MapFrom(src => src.Fecha.ToString("dd/MM/yyyy")));
+                .ForMember(dest => dest.FechaFormato, opt => opt.MapFrom(src => src.Fecha.ToString("dd/MM/yyyy", culture)));
 
             // DetalleConsumos projects each payment line to its consumo entity, so the
             // DetalleConsumo map matching the destination element type formats those items.
@@ -370,7 +369,7 @@ namespace Domain
                 .ForMember(dest => dest.Aliado, opt => opt.MapFrom(src => src.IdAliadoNavigation.RazonSocial))
                 .ForMember(dest => dest.NumeroIdentificacionAliado, opt => opt.MapFrom(src => src.IdAliadoNavigation.Nit))
                 .ForMember(dest => dest.ValorRecaudadoFormatoCOP, opt => opt.MapFrom(src => src.ValorRecaudado.ToString("N2", new CultureInfo("es-CO"))))
-                .ForMember(dest => dest.FechaFormato, opt => opt.MapFrom(src => src.Fecha.ToString("dd/MM/yyyy")))
+                .ForMember(dest => dest.FechaFormato, opt => opt.MapFrom(src => src.Fecha.ToString("dd/MM/yyyy", culture)))
                 .ForMember(dest => dest.DetalleConsumos, opt => opt.MapFrom(src => src.DetallePagoAliados.Select(x => x.IdDetalleConsumosNavigation)));
 
             // Vendedor and Cliente are read through the linked consumo. Cliente has no "N/A"

@@ -29,7 +29,7 @@ namespace Domain.Tests
         [Fact]
         public void CreditoView()
         {
-            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 
             var view = Mapping.Mapper.Map<CreditoDTOView>(Credito());
 

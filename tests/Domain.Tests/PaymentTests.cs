@@ -5,6 +5,7 @@ using Domain.DTOs.PagoAliado;
 using Domain.DTOs.PagoTrabajador;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text.Json;
 using Xunit;
@@ -66,12 +67,14 @@ namespace Domain.Tests
 
             pago.Id = IdB;
             pago.ValorRecaudado = 160000m;
+            pago.Fecha = new DateTime(2026, 4, 2);
             pago.IdAliadoNavigation = new SubEmpresa { RazonSocial = "Acme SAS", Nit = "800" };
             pago.DetallePagoAliados[0].IdDetalleConsumosNavigation = Consumo();
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             var view = Mapping.Mapper.Map<PagoAliadoDTOViewBy>(pago);
             var detalle = Mapping.Mapper.Map<DetallePagoAliadoDTOView>(pago.DetallePagoAliados[0]);
 
-            Assert.Equal((IdB, "Acme SAS", "800", "160.000,00"), (view.PagoId, view.Aliado, view.NumeroIdentificacionAliado, view.ValorRecaudadoFormatoCOP));
+            Assert.Equal((IdB, "Acme SAS", "800", "160.000,00", "02/04/2026"), (view.PagoId, view.Aliado, view.NumeroIdentificacionAliado, view.ValorRecaudadoFormatoCOP, view.FechaFormato));
             Assert.Equal((80000m, "Ana Rojas"), (view.DetalleConsumos[0].ValorBase, view.DetalleConsumos[0].NombreVendedor));
             Assert.Equal((80000m, "Ana Rojas", "Juan Perez"), (detalle.ValorDB, detalle.Vendedor, detalle.Cliente));
         }
