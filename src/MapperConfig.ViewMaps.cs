@@ -236,7 +236,7 @@ namespace Domain
                 .ForMember(dest => dest.ValorSolicitadoFormatoCOP, opt => opt.MapFrom(src => src.ValorSolicitadoRecalculado.ToString("N2", culture)))
                 .ForMember(dest => dest.FechaFormato, opt => opt.MapFrom(src => src.FechaActivacion.ToString("dd/MM/yyyy", culture)))
                 .ForMember(dest => dest.ValorActualCOP, opt => opt.MapFrom(src => (src.ValorSolicitadoRecalculado - src.AbonoCapitalCuotasPagadas).ToString("N2", culture)))
-                .ForMember(dest => dest.AbonoCuotaCOP, opt => opt.MapFrom(src => src.AbonoCapitalCuotasPagadas.ToString("N2", culture))); ;
+                .ForMember(dest => dest.AbonoCuotaCOP, opt => opt.MapFrom(src => src.AbonoCapitalCuotasPagadas.ToString("N2", culture)));
 
             // MontoPago is delivered only as an es-CO string.
             CreateMap<Credito, CreditoDTOViewBy>()
@@ -353,13 +353,11 @@ namespace Domain
             CreateMap<PagoAliado, PagoAliadoDTOCreate>()
                 .ForMember(dest => dest.DetallePagoAliadoDTOcreate, opt => opt.MapFrom(src => src.DetallePagoAliados.Select(x => new { x.IdDetalleConsumos })));
 
-            // ValorRecaudadoFormatoCOP builds its own es-CO culture, which yields the same format
-            // as the shared one.
             CreateMap<PagoAliado, PagoAliadoDTOView>()
                 .ForMember(dest => dest.PagoId, opt => opt.MapFrom(src => src.Id))
                 .ForMember(dest => dest.Aliado, opt => opt.MapFrom(src => src.IdAliadoNavigation.RazonSocial))
                 .ForMember(dest => dest.NumeroIdentificacionAliado, opt => opt.MapFrom(src => src.IdAliadoNavigation.Nit))
-                .ForMember(dest => dest.ValorRecaudadoFormatoCOP, opt => opt.MapFrom(src => src.ValorRecaudado.ToString("N2", new CultureInfo("es-CO"))))
+                .ForMember(dest => dest.ValorRecaudadoFormatoCOP, opt => opt.MapFrom(src => src.ValorRecaudado.ToString("N2", culture)))
                 .ForMember(dest => dest.FechaFormato, opt => opt.MapFrom(src => src.Fecha.ToString("dd/MM/yyyy", culture)));
 
             // DetalleConsumos projects each payment line to its consumo entity, so the
@@ -368,7 +366,7 @@ namespace Domain
                 .ForMember(dest => dest.PagoId, opt => opt.MapFrom(src => src.Id))
                 .ForMember(dest => dest.Aliado, opt => opt.MapFrom(src => src.IdAliadoNavigation.RazonSocial))
                 .ForMember(dest => dest.NumeroIdentificacionAliado, opt => opt.MapFrom(src => src.IdAliadoNavigation.Nit))
-                .ForMember(dest => dest.ValorRecaudadoFormatoCOP, opt => opt.MapFrom(src => src.ValorRecaudado.ToString("N2", new CultureInfo("es-CO"))))
+                .ForMember(dest => dest.ValorRecaudadoFormatoCOP, opt => opt.MapFrom(src => src.ValorRecaudado.ToString("N2", culture)))
                 .ForMember(dest => dest.FechaFormato, opt => opt.MapFrom(src => src.Fecha.ToString("dd/MM/yyyy", culture)))
                 .ForMember(dest => dest.DetalleConsumos, opt => opt.MapFrom(src => src.DetallePagoAliados.Select(x => x.IdDetalleConsumosNavigation)));
 
